@@ -1,0 +1,13 @@
+namespace App
+{
+    public class Account
+    {
+        public string Name { get; set; } = string.Empty;
+        public string Pass { get; set; } = string.Empty;
+        /// <summary>
+        /// A public field, not a property. Each Account takes whatever CookieHolder.Cookies returns
+        /// when it is constructed.
+        /// </summary>
+        public System.Net.CookieContainer cookieJar = CookieHolder.Cookies;
+    }
+}
