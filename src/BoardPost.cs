@@ -11,7 +11,7 @@ namespace App
         /// </summary>
         private string bIdx;
 
-        private string href;
+        private string hrefText;
 
         private string bTitle;
 
@@ -41,9 +41,9 @@ namespace App
 
         private string commentCnt;
 
-        private string num;
+        private string numText;
 
-        private string file;
+        private string fileText;
 
         private string bCate;
 
@@ -51,9 +51,9 @@ namespace App
 
         private string contentString;
 
-        private string type;
+        private string typeText;
 
-        private string pagelink;
+        private string pagelinkText;
 
         private string displayName;
 
@@ -73,11 +73,11 @@ namespace App
         {
             get
             {
-                return this.type;
+                return this.typeText;
             }
             set
             {
-                this.type = value;
+                this.typeText = value;
             }
         }
 
@@ -259,11 +259,11 @@ namespace App
         {
             get
             {
-                return this.num;
+                return this.numText;
             }
             set
             {
-                this.num = value;
+                this.numText = value;
                 this.RaisePropertyChanged(StringResources.ReadString(36353));
             }
         }
@@ -298,11 +298,11 @@ namespace App
         {
             get
             {
-                return this.file;
+                return this.fileText;
             }
             set
             {
-                this.file = value;
+                this.fileText = value;
                 this.RaisePropertyChanged(StringResources.ReadString(36386));
             }
         }
@@ -311,11 +311,11 @@ namespace App
         {
             get
             {
-                return this.href;
+                return this.hrefText;
             }
             set
             {
-                this.href = value;
+                this.hrefText = value;
                 this.RaisePropertyChanged(StringResources.ReadString(36395));
             }
         }
@@ -353,11 +353,11 @@ namespace App
         {
             get
             {
-                return this.pagelink;
+                return this.pagelinkText;
             }
             set
             {
-                this.pagelink = value;
+                this.pagelinkText = value;
             }
         }
 

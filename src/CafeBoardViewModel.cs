@@ -142,7 +142,7 @@ namespace App
         /// string.Contains is ordinal and case-sensitive. Empty search text matches every item, and
         /// null search text throws ArgumentNullException.
         /// </summary>
-        private bool MatchesLoginFilter(LoginState item) => item.Id.Contains(LoginSearchText);
+        private bool MatchesLoginFilter(LoginState item) => item.Name.Contains(LoginSearchText);
 
         private void Reload()
         {
@@ -154,11 +154,11 @@ namespace App
         /// </summary>
         private bool MatchesKeyWordFilter(KeyWordFilter item) => item.KeyWord.Contains(KeyWordSearchText);
 
-        private bool MatchesNickNameFilter(NickNameRule item) => item.NickName.Contains(NickNameSearchText);
+        private bool MatchesNickNameFilter(NickNameRule item) => item.AddNickName.Contains(NickNameSearchText);
 
-        private bool MatchesAddressFilter(AddressRule item) => item.Address.Contains(AddressSearchText);
+        private bool MatchesAddressFilter(AddressRule item) => item.NoticeBoardName.Contains(AddressSearchText);
 
-        private bool MatchesExclusionFilter(ExclusionRule item) => item.Word.Contains(ExclusionSearchText);
+        private bool MatchesExclusionFilter(ExclusionRule item) => item.ExclusionID.Contains(ExclusionSearchText);
 
         /// <summary>
         /// ApplyFirstMode and ApplySecondMode differ only in the mode value they pass to SetMode.
@@ -177,7 +177,7 @@ namespace App
             {
                 int count = EmbeddedDataReader.ReadInt32(4848);
                 for (int j = EmbeddedDataReader.ReadInt32(4852); j < Items.Count; j += EmbeddedDataReader.ReadInt32(4860))
-                    if (Items[j].Status == StringResources.ReadString(18130))
+                    if (Items[j].WorkState == StringResources.ReadString(18130))
                         count += EmbeddedDataReader.ReadInt32(4856);
                 // The count must exceed MaxCount; reaching it exactly does not warn.
                 if (count > Convert.ToInt32(MaxCount))

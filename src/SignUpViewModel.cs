@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
-using System.Windows.Interactivity;
 using System.Text.RegularExpressions;
 
 namespace App
@@ -267,7 +266,7 @@ namespace App
 			}
 
 			OperationResult result = ApiClient.ValidateLicense(userId);
-			if(string.Compare(result.Data.ToString(), StringResources.ReadString(7772)) == 0)
+			if(string.Compare(result.resultData.ToString(), StringResources.ReadString(7772)) == 0)
 			{
 				_CheckedId = userId;
 				_idDupCheck = true;
@@ -292,7 +291,7 @@ namespace App
 			}
 
 			OperationResult result = ApiClient.ActivateKey(userEmail);
-			if (string.Compare(result.Data.ToString(), StringResources.ReadString(7772)) == 0)
+			if (string.Compare(result.resultData.ToString(), StringResources.ReadString(7772)) == 0)
 			{
 				_CheckedEmail = userEmail;
 			}

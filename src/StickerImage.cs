@@ -19,17 +19,17 @@ namespace App
         /// <summary>
         /// Width and height are kept as text. Nothing here parses or range-checks them.
         /// </summary>
-        private string imageWidth = string.Empty;
+        private string imageWidthText = string.Empty;
 
-        private string imageHeight = string.Empty;
+        private string imageHeightText = string.Empty;
 
-        private string seq = string.Empty;
+        private string seqText = string.Empty;
 
-        private string originalUrl = string.Empty;
+        private string originalUrlText = string.Empty;
 
-        private string type = string.Empty;
+        private string typeText = string.Empty;
 
-        private string stickerCode = string.Empty;
+        private string stickerCodeText = string.Empty;
 
         public StickerImage()
         {
@@ -85,11 +85,11 @@ namespace App
         {
             get
             {
-                return this.imageWidth;
+                return this.imageWidthText;
             }
             set
             {
-                this.imageWidth = value;
+                this.imageWidthText = value;
                 OnPropertyChanged(StringResources.ReadString(9385));
             }
         }
@@ -98,11 +98,11 @@ namespace App
         {
             get
             {
-                return this.imageHeight;
+                return this.imageHeightText;
             }
             set
             {
-                this.imageHeight = value;
+                this.imageHeightText = value;
                 OnPropertyChanged(StringResources.ReadString(9406));
             }
         }
@@ -111,11 +111,11 @@ namespace App
         {
             get
             {
-                return this.seq;
+                return this.seqText;
             }
             set
             {
-                this.seq = value;
+                this.seqText = value;
                 OnPropertyChanged(StringResources.ReadString(9355));
             }
         }
@@ -124,11 +124,11 @@ namespace App
         {
             get
             {
-                return this.originalUrl;
+                return this.originalUrlText;
             }
             set
             {
-                this.originalUrl = value;
+                this.originalUrlText = value;
                 OnPropertyChanged(StringResources.ReadString(9323));
             }
         }
@@ -137,11 +137,11 @@ namespace App
         {
             get
             {
-                return this.type;
+                return this.typeText;
             }
             set
             {
-                this.type = value;
+                this.typeText = value;
                 OnPropertyChanged(StringResources.ReadString(9346));
             }
         }
@@ -150,11 +150,11 @@ namespace App
         {
             get
             {
-                return this.stickerCode;
+                return this.stickerCodeText;
             }
             set
             {
-                this.stickerCode = value;
+                this.stickerCodeText = value;
                 OnPropertyChanged(StringResources.ReadString(9362));
             }
         }

@@ -215,12 +215,12 @@ namespace App
             foreach (JToken jtoken in jobject[StringResources.ReadString(9314)].Children())
             {
                 StickyTabSettings stickyTabSettings = new StickyTabSettings();
-                stickyTabSettings.UserId = jtoken[StringResources.ReadString(9176)].ToString();
-                stickyTabSettings.StickerState = baseUrl;
-                stickyTabSettings.PhotoState = text;
-                stickyTabSettings.LoadImg = text2;
-                stickyTabSettings.Photo = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), text2);
-                stickyTabSettings.StanBy = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), text);
+                stickyTabSettings.packCode = jtoken[StringResources.ReadString(9176)].ToString();
+                stickyTabSettings.domain = baseUrl;
+                stickyTabSettings.tabOnName = text;
+                stickyTabSettings.tabOffName = text2;
+                stickyTabSettings.BackGround = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), text2);
+                stickyTabSettings.OverBackGround = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), text);
                 // Every tab gets the same ButtonCollection2 instance. A change to it shows up in
                 // all tabs at once.
                 stickyTabSettings.StickerCommentInfoList = this.ButtonCollection2;
@@ -309,15 +309,15 @@ namespace App
             try
             {
                 JObject jobject = new JObject();
-                jobject[StringResources.ReadString(9818)] = task.UserId;
-                jobject[StringResources.ReadString(9686)] = task.PhotoUploadTime;
-                jobject[StringResources.ReadString(9841)] = task.StickerRegTime;
-                jobject[StringResources.ReadString(9852)] = task.ReboundRegTime;
-                jobject[StringResources.ReadString(9867)] = task.RegTime;
-                // Add throws ArgumentException if a property named task.Id already exists, so each
+                jobject[StringResources.ReadString(9818)] = task.Name;
+                jobject[StringResources.ReadString(9686)] = task.PhotoState;
+                jobject[StringResources.ReadString(9841)] = task.Sticker;
+                jobject[StringResources.ReadString(9852)] = task.CommentText;
+                jobject[StringResources.ReadString(9867)] = task.Photo;
+                // Add throws ArgumentException if a property named task.Tick already exists, so each
                 // task id can be saved only once. The throw lands in the catch below, and Save is
                 // skipped.
-                ItemStore.Data.Add(new JProperty(task.Id, jobject));
+                ItemStore.Data.Add(new JProperty(task.Tick, jobject));
                 ItemStore.Save();
             }
             catch (Exception ex)

@@ -1,3 +1,4 @@
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Input;
 
@@ -16,15 +17,15 @@ namespace App
 
         private string overBackGround = string.Empty;
 
-        private string packCode = string.Empty;
+        private string packCodeText = string.Empty;
 
-        private string domain = string.Empty;
+        private string domainText = string.Empty;
 
-        private string tabOnName = string.Empty;
+        private string tabOnNameText = string.Empty;
 
-        private string tabOffName = string.Empty;
+        private string tabOffNameText = string.Empty;
 
-        private string previewName = string.Empty;
+        private string previewNameText = string.Empty;
 
         public StickyTabSettings()
         {
@@ -47,6 +48,11 @@ namespace App
                 stickyLoadCommand = value;
             }
         }
+
+        /// <summary>
+        /// The stickers of the open tab. The panel hands every tab the same collection.
+        /// </summary>
+        public ObservableCollection<StickerImage> StickerCommentInfoList { get; set; }
 
         public string BackGround
         {
@@ -81,11 +87,11 @@ namespace App
         {
             get
             {
-                return this.packCode;
+                return this.packCodeText;
             }
             set
             {
-                this.packCode = value;
+                this.packCodeText = value;
                 OnPropertyChanged(StringResources.ReadString(9176));
             }
         }
@@ -94,11 +100,11 @@ namespace App
         {
             get
             {
-                return this.domain;
+                return this.domainText;
             }
             set
             {
-                this.domain = value;
+                this.domainText = value;
                 OnPropertyChanged(StringResources.ReadString(9582));
             }
         }
@@ -107,11 +113,11 @@ namespace App
         {
             get
             {
-                return this.tabOnName;
+                return this.tabOnNameText;
             }
             set
             {
-                this.tabOnName = value;
+                this.tabOnNameText = value;
                 OnPropertyChanged(StringResources.ReadString(9598));
             }
         }
@@ -120,11 +126,11 @@ namespace App
         {
             get
             {
-                return this.tabOffName;
+                return this.tabOffNameText;
             }
             set
             {
-                this.tabOffName = value;
+                this.tabOffNameText = value;
                 OnPropertyChanged(StringResources.ReadString(9617));
             }
         }
@@ -133,11 +139,11 @@ namespace App
         {
             get
             {
-                return this.previewName;
+                return this.previewNameText;
             }
             set
             {
-                this.previewName = value;
+                this.previewNameText = value;
                 OnPropertyChanged(StringResources.ReadString(9638));
             }
         }

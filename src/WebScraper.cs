@@ -22,6 +22,33 @@ namespace App
 			return JsonParser.Call(response);
 		}
 
+		/// <summary>
+		/// Sends one request and returns the response text, read in the given encoding.
+		/// </summary>
+		public static string SendRequest(string method, string url, string body, CookieContainer cookies, Encoding encoding, Dictionary<string, string> headers)
+		{
+			HttpWebRequest request = ConfigureRequest(null, url);
+			request.Method = method;
+			request.CookieContainer = cookies;
+			foreach (KeyValuePair<string, string> header in headers)
+			{
+				request.Headers[header.Key] = header.Value;
+			}
+			if (body != null)
+			{
+				byte[] bytes = encoding.GetBytes(body);
+				using (System.IO.Stream stream = request.GetRequestStream())
+				{
+					stream.Write(bytes, 0, bytes.Length);
+				}
+			}
+			using (WebResponse response = request.GetResponse())
+			using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream(), encoding))
+			{
+				return reader.ReadToEnd();
+			}
+		}
+
 		public static void CollectLinks()
 		{
 			Marker004.Invoke(Links);

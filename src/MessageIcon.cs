@@ -1,0 +1,9 @@
+namespace App
+{
+    public enum MessageIcon
+    {
+        Ok,
+        Output,
+        Warning
+    }
+}

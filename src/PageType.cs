@@ -1,0 +1,10 @@
+namespace App
+{
+    public enum PageType
+    {
+        Login,
+        SignUp,
+        FindAccount,
+        Start
+    }
+}
