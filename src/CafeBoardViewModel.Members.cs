@@ -125,6 +125,7 @@ namespace App
         private ICommand _ApplyOption1Command, _ApplyOption2Command, _ApplyOption3Command, _ApplyOption4Command;
         private ICommand _MergeDuplicatesCommand, _EnsureMinimumSelectedCommand, _PickFileCommand, _RunWorkerSafelyCommand;
         private ICommand _SaveCommand, _RemoveItemCommand, _ImportCommand, _IncrementCountCommand, _DecrementCountCommand, _ToggleLockStateCommand;
+        private ICommand _OpenWriteWindowCommand;
 
         public ICommand MessageReceivedCommand => _MessageReceivedCommand ?? (_MessageReceivedCommand = new RelayCommand(ExecuteMessageReceived));
         public ICommand ReportExcessSelectionCommand => _ReportExcessSelectionCommand ?? (_ReportExcessSelectionCommand = new RelayCommand(ExecuteReportExcessSelection));
@@ -148,6 +149,7 @@ namespace App
         public ICommand IncrementCountCommand => _IncrementCountCommand ?? (_IncrementCountCommand = new RelayCommand(ExecuteIncrementCount));
         public ICommand DecrementCountCommand => _DecrementCountCommand ?? (_DecrementCountCommand = new RelayCommand(ExecuteDecrementCount));
         public ICommand ToggleLockStateCommand => _ToggleLockStateCommand ?? (_ToggleLockStateCommand = new RelayCommand(ExecuteToggleLockState));
+        public ICommand OpenWriteWindowCommand => _OpenWriteWindowCommand ?? (_OpenWriteWindowCommand = new RelayCommand((obj) => OpenWriteWindow()));
         #endregion
 
         #region method
@@ -222,6 +224,11 @@ namespace App
         private void DecrementCount() => MaxCount = (Convert.ToInt32(MaxCount) - 1).ToString();
 
         private void ToggleLockState() => IsLocked = !IsLocked;
+
+        /// <summary>
+        /// Shows the write window, whose sticker panel adds its comments to this board.
+        /// </summary>
+        private void OpenWriteWindow() => WriteWindow.GetInstance().Show();
 
         private void SetMode(int mode) => Mode = mode;
 

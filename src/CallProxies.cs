@@ -58,7 +58,7 @@ namespace App
     internal static class Sentinel002 { public static byte[] Invoke(Encoding encoding, string text) => encoding.GetBytes(text); }
     internal static class Marker071 { public static string Call(byte[] bytes) => Convert.ToBase64String(bytes); }
 
-    internal static class SingletonHolder0542 { public static void Invoke(HttpWebRequest request, string method) => request.Method = method; }
+    internal static class SingletonHolder0542 { public static void Invoke(HttpWebRequest request, string accept) => request.Accept = accept; }
     internal static class RequestValueSetter { public static void Invoke(HttpWebRequest request, string referer) => request.Referer = referer; }
     internal static class RequestOptionSetter { public static void Invoke(HttpWebRequest request, string userAgent) => request.UserAgent = userAgent; }
     internal static class SingletonHolder80 { public static void Invoke(HttpWebRequest request, CookieContainer cookies) => request.CookieContainer = cookies; }

@@ -7,6 +7,8 @@ namespace App
     {
         public LoginViewModel LoginModel;
 
+        public CafeBoardViewModel BoardModel;
+
         public void ShowPage(PageType page) => throw new NotImplementedException();
 
         public void LayoutPanels() => throw new NotImplementedException();

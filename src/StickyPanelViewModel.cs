@@ -224,6 +224,7 @@ namespace App
                 // Every tab gets the same ButtonCollection2 instance. A change to it shows up in
                 // all tabs at once.
                 stickyTabSettings.StickerCommentInfoList = this.ButtonCollection2;
+                stickyTabSettings.StickyLoadCommand = this.StickyLoadCommand;
                 this.ButtonCollection.Add(stickyTabSettings);
             }
         }

@@ -1,10 +1,24 @@
-using System;
 using System.Windows;
 
 namespace App
 {
+    /// <summary>
+    /// The comment-writing window. One is open at a time; its sticker panel belongs to the board of
+    /// the main window.
+    /// </summary>
     public partial class WriteWindow : Window
     {
-        public static WriteWindow GetInstance() => throw new NotImplementedException();
+        private static WriteWindow instance;
+
+        public static WriteWindow GetInstance()
+        {
+            if (instance == null)
+            {
+                instance = new WriteWindow();
+                instance.DataContext = new StickyPanelViewModel(((MainWindow3)Application.Current.MainWindow).BoardModel);
+                instance.Closed += (sender, e) => instance = null;
+            }
+            return instance;
+        }
     }
 }
