@@ -23,6 +23,8 @@ namespace App
         private string logText = string.Empty;
         private string maxCount = "0";
         private bool isLocked;
+        private int option;
+        private string filePath = string.Empty;
         private string loginSearchText = string.Empty;
         private string keyWordSearchText = string.Empty;
         private string nickNameSearchText = string.Empty;
@@ -52,12 +54,12 @@ namespace App
 
         public int Mode { get; private set; }
 
-        public int Option { get; private set; }
+        public int Option { get { return option; } private set { option = value; RaisePropertyChanged(nameof(Option)); } }
 
         /// <summary>
         /// The JSON file that Save writes the rows to and Import reads them from.
         /// </summary>
-        public string FilePath { get; set; } = string.Empty;
+        public string FilePath { get { return filePath; } set { filePath = value; RaisePropertyChanged(nameof(FilePath)); } }
 
         public ObservableCollection<CafeTaskSettings> Items { get; } = new ObservableCollection<CafeTaskSettings>();
 

@@ -10,6 +10,11 @@ namespace App
     {
         private static WriteWindow instance;
 
+        public WriteWindow()
+        {
+            InitializeComponent();
+        }
+
         public static WriteWindow GetInstance()
         {
             if (instance == null)
