@@ -200,7 +200,7 @@ namespace App
         /// </summary>
         private void MergeDuplicates()
         {
-            RemoveRows(Items.Where((row, index) => Items.Take(index).Any(earlier => earlier.CafeID == row.CafeID && earlier.Menuid == row.Menuid)).ToList());
+            RemoveRows(Items.GroupBy(row => (row.CafeID, row.Menuid)).SelectMany(rows => rows.Skip(1)).ToList());
         }
 
         private void RemoveItem() => RemoveRows(Items.Where(row => row.IsChecked).ToList());
