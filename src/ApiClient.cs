@@ -32,7 +32,8 @@ namespace App
         public static OperationResult ActivateKey(string email) => Call("/checkEmail", "email", email);
 
         /// <summary>
-        /// Asks for a code to be sent to the phone; the code, or the empty string when refused.
+        /// Asks for a code to be sent to the phone; the key of that request (the code itself stays
+        /// on the server), or the empty string when refused.
         /// </summary>
         public static string FetchValue(string phone)
         {
@@ -40,9 +41,17 @@ namespace App
             return result.Abort ? string.Empty : (string)(JToken)result.resultData;
         }
 
-        public static bool SubmitRecord(string id, string password, string passwordConfirm, string name, string phone, string email)
+        /// <summary>
+        /// Has the server check the typed code against the one it sent to the phone for the key.
+        /// </summary>
+        public static bool ConfirmValue(string key, string phone, string code) => !Call("/checkAuth", "key", key, "phone", phone, "code", code).Abort;
+
+        /// <summary>
+        /// Signs up with the key of a confirmed code, the server's proof that the phone was verified.
+        /// </summary>
+        public static bool SubmitRecord(string id, string password, string passwordConfirm, string name, string phone, string email, string authKey)
         {
-            return !Call("/signUp", "id", id, "pw", password, "pwConfirm", passwordConfirm, "name", name, "phone", phone, "email", email).Abort;
+            return !Call("/signUp", "id", id, "pw", password, "pwConfirm", passwordConfirm, "name", name, "phone", phone, "email", email, "authKey", authKey).Abort;
         }
 
         private static OperationResult Call(string path, params string[] namesAndValues)

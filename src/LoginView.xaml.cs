@@ -39,7 +39,7 @@ namespace App
             set
             {
                 userId = value;
-                RaisePropertyChanged("ID");
+                RaisePropertyChanged("UserId");
             }
         }
         public string Password
@@ -51,7 +51,7 @@ namespace App
             set
             {
                 password = value;
-                RaisePropertyChanged("PW");
+                RaisePropertyChanged("Password");
             }
         }
 
@@ -211,7 +211,7 @@ namespace App
             set
             {
                 version = value;
-                RaisePropertyChanged("V");
+                RaisePropertyChanged("Version");
             }
         }
 

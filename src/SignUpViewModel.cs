@@ -144,7 +144,7 @@ namespace App
 		/// <summary>
 		/// phone number
 		/// </summary>
-		public string userPhoneNum { get { return _userPhoneNum; } set { _userPhoneNum = value; OnPropertyChanged(StringResources.ReadString(7447)); } }
+		public string userPhoneNum { get { return _userPhoneNum; } set { _userPhoneNum = value; _phoneAuthCheck = false; OnPropertyChanged(StringResources.ReadString(7447)); } }
 
 		/// <summary>
 		/// phone number confirm
@@ -229,7 +229,7 @@ namespace App
 				return;
 			}
 
-			bool result = ApiClient.SubmitRecord(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail);
+			bool result = ApiClient.SubmitRecord(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail, _CreationKey);
 			if(result)
 			{
 				View.LoginModel.SetUserName(userName);
@@ -347,7 +347,7 @@ namespace App
 			{
 				Installer.Write("", StringResources.ReadString(7650), null, MessageIcon.Ok);
 			}
-			else if(string.Compare(_CreationKey, userPhoneNumConfirm) == 0)
+			else if(ApiClient.ConfirmValue(_CreationKey, userPhoneNum, userPhoneNumConfirm))
 			{
 				Installer.Write("", StringResources.ReadString(7677), null, MessageIcon.Ok);
 				_phoneAuthCheck = true;

@@ -1,7 +1,9 @@
 // Stand-in for the vendor's server that the program logs in and signs up against. It answers the
-// program's six calls on HttpListener, keeps accounts in memory only, and prints each phone's
-// authentication code on its console in place of sending a text message. The ID and e-mail checks
-// are licence checks, so, as a licence server's stand-in, it refuses them always.
+// program's seven calls on HttpListener, keeps accounts in memory only, and prints each phone's
+// authentication code on its console in place of sending a text message. The code stays on the
+// server: the program gets a request key, has the typed code checked here, and signs up only with
+// a key whose code was confirmed for that phone. The ID and e-mail checks are licence checks, so,
+// as a licence server's stand-in, it refuses them always.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -18,6 +20,7 @@ namespace Server
 
         private readonly HttpListener listener = new HttpListener();
         private readonly Dictionary<string, Member> members = new Dictionary<string, Member>();
+        private readonly Dictionary<string, PhoneAuth> phoneAuths = new Dictionary<string, PhoneAuth>();
         private readonly Random random = new Random();
 
         public static void Main(string[] args)
@@ -72,8 +75,17 @@ namespace Server
                     return Reply(true, "", "1.0.0");
                 case "/api/sendAuth":
                     string code = random.Next(0, 1000000).ToString("D6");
+                    string key = Guid.NewGuid().ToString("N");
+                    phoneAuths[key] = new PhoneAuth { Phone = query["phone"], Code = code };
                     Console.WriteLine("Authentication code for " + query["phone"] + ": " + code);
-                    return Reply(true, "", code);
+                    return Reply(true, "", key);
+                case "/api/checkAuth":
+                    if (phoneAuths.TryGetValue(query["key"] ?? "", out PhoneAuth sent) && sent.Phone == query["phone"] && sent.Code == query["code"])
+                    {
+                        sent.Confirmed = true;
+                        return Reply(true, "", true);
+                    }
+                    return Reply(false, "Wrong authentication code.", false);
                 case "/api/signUp":
                     string id = query["id"] ?? "";
                     if (members.ContainsKey(id))
@@ -83,6 +95,10 @@ namespace Server
                     if (query["pw"] != query["pwConfirm"])
                     {
                         return Reply(false, "The passwords differ.", false);
+                    }
+                    if (!phoneAuths.TryGetValue(query["authKey"] ?? "", out PhoneAuth auth) || !auth.Confirmed || auth.Phone != query["phone"])
+                    {
+                        return Reply(false, "The phone number is not verified.", false);
                     }
                     members[id] = new Member { Password = query["pw"], Name = query["name"], Phone = query["phone"], Email = query["email"] };
                     return Reply(true, "", true);
@@ -105,6 +121,13 @@ namespace Server
             public string Name;
             public string Phone;
             public string Email;
+        }
+
+        private class PhoneAuth
+        {
+            public string Phone;
+            public string Code;
+            public bool Confirmed;
         }
     }
 }
