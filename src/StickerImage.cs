@@ -35,7 +35,15 @@ namespace App
         {
         }
 
-        public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// Subscribers, also those reached through INotifyPropertyChanged, are handed to the base
+        /// class's event, which the setters raise.
+        /// </summary>
+        public new event PropertyChangedEventHandler PropertyChanged
+        {
+            add { base.PropertyChanged += value; }
+            remove { base.PropertyChanged -= value; }
+        }
 
         /// <summary>
         /// There is no change notification here. Set the command before the sticker is bound, or

@@ -2,6 +2,7 @@ namespace App
 {
     using System;
     using System.Collections.ObjectModel;
+    using System.IO;
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
@@ -298,11 +299,11 @@ namespace App
 
         public void SaveStickyData(CommentTask task)
         {
-            // The shared store is created on first use, so the first save works with no prior
-            // data.
+            // The shared store is read from its file on first use, so earlier saves are kept, or
+            // created when there is no file, so the first save works with no prior data.
             if (ItemStore.Data == null)
             {
-                ItemStore.Data = new JObject();
+                ItemStore.Data = File.Exists(ItemStore.FilePath) ? JObject.Parse(File.ReadAllText(ItemStore.FilePath)) : new JObject();
             }
 
             // A null task also fails inside this block and ends up in the message box rather than
@@ -323,7 +324,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                MessageBox.Show("", ex.ToString());
+                MessageBox.Show(ex.ToString(), "");
             }
         }
 
