@@ -52,7 +52,7 @@ namespace App
 		public static void CollectLinks()
 		{
 			Marker004.Invoke(Links);
-			System.Net.WebClient client = Marker098.Call();
+			using System.Net.WebClient client = Marker098.Call();
 			Marker121.Invoke(client, Marker043.Call());
 			string html = ClientDownloader.Invoke(client, StringResources.ReadString(33598));
 			HtmlAgilityPack.HtmlDocument document = SingletonHolder26.Call();
@@ -131,7 +131,9 @@ namespace App
 				RequestOptionSetter.Invoke(request, StringResources.ReadString(23596));
 				SingletonHolder80.Invoke(request, cookies);
 				SingletonHolder83.Invoke(request, StringResources.ReadString(34675));
-				System.Net.HttpWebResponse response = HttpResponseCast.ToHttpResponse(StaticHolder009.Invoke(request));
+				// The response is closed when the try block ends, also for another status or a failed
+				// read; closing it closes its stream.
+				using System.Net.HttpWebResponse response = HttpResponseCast.ToHttpResponse(StaticHolder009.Invoke(request));
 				if ((int)StatusCodeReader.Invoke(response) == EmbeddedDataReader.ReadInt32(8096))
 				{
 					System.IO.Stream stream = Marker037.Invoke(response);
@@ -191,7 +193,7 @@ namespace App
 				StaticHolder080.Invoke(request, EmbeddedDataReader.ReadInt32(8548));
 				SingletonHolder0642.Invoke(request, EmbeddedDataReader.ReadInt32(8552));
 				Marker008.Invoke(request, SingletonHolder044.Call());
-				System.Net.HttpWebResponse response = HttpResponseCast.ToHttpResponse(StaticHolder009.Invoke(request));
+				using System.Net.HttpWebResponse response = HttpResponseCast.ToHttpResponse(StaticHolder009.Invoke(request));
 				// The file is written only when the content type check passes and the status is
 				// one of three accepted codes.
 				bool contentMatches = SingletonHolder0482.Invoke(ContentTypeReader.Invoke(response), StringResources.ReadString(25352), (System.StringComparison)EmbeddedDataReader.ReadInt32(8556));
