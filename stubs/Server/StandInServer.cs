@@ -40,6 +40,7 @@ namespace Server
 
         public void Stop()
         {
+            listener.Stop();
             listener.Close();
         }
 
