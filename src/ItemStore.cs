@@ -13,6 +13,14 @@ namespace App
 
         public static string FilePath => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "items.json");
 
+        /// <summary>
+        /// The tasks saved earlier, or an empty store when there is no file yet.
+        /// </summary>
+        public static JObject Load()
+        {
+            return File.Exists(FilePath) ? JObject.Parse(File.ReadAllText(FilePath)) : new JObject();
+        }
+
         public static void Save()
         {
             File.WriteAllText(FilePath, Data.ToString());

@@ -2,7 +2,6 @@ namespace App
 {
     using System;
     using System.Collections.ObjectModel;
-    using System.IO;
     using System.Text;
     using System.Threading;
     using System.Windows.Forms;
@@ -303,7 +302,7 @@ namespace App
             // created when there is no file, so the first save works with no prior data.
             if (ItemStore.Data == null)
             {
-                ItemStore.Data = File.Exists(ItemStore.FilePath) ? JObject.Parse(File.ReadAllText(ItemStore.FilePath)) : new JObject();
+                ItemStore.Data = ItemStore.Load();
             }
 
             // A null task also fails inside this block and ends up in the message box rather than
