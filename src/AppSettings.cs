@@ -21,7 +21,7 @@ namespace App
                 // Assigning GuidText directly skips this write, so only this setter persists the
                 // value. Unlike LoginIDSaveFlag, it raises no change notification.
                 this.GuidText = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(36047), StaticHolder122.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(36047), this.Guid);
             }
         }
         public bool LoginIDSaveFlag
@@ -36,7 +36,7 @@ namespace App
                 // The same resource string serves as both the store key and the name passed to
                 // listeners. If the write throws, the field is already updated but no notification
                 // goes out.
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(276), Sentinel032.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(276), this.LoginIDSaveFlag);
                 this.RaisePropertyChanged(StringResources.ReadString(276));
             }
         }
@@ -49,7 +49,7 @@ namespace App
             set
             {
                 this.autoStart = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(36056), SingletonHolder1002.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(36056), this.AutoStart);
             }
         }
         public bool Auto3DayAlarm
@@ -61,7 +61,7 @@ namespace App
             set
             {
                 this.auto3DayAlarm = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(326), StaticHolder116.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(326), this.Auto3DayAlarm);
             }
         }
         public bool AutoOrgnExpandAll
@@ -73,7 +73,7 @@ namespace App
             set
             {
                 this.autoOrgnExpandAll = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(36075), StaticHolder015.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(36075), this.AutoOrgnExpandAll);
             }
         }
         public bool AutoLogin
@@ -85,7 +85,7 @@ namespace App
             set
             {
                 this.autoLogin = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(307), SingletonHolder0172.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(307), this.AutoLogin);
             }
         }
         public string ReadAlarmDate
@@ -97,7 +97,7 @@ namespace App
             set
             {
                 this.readAlarmDate = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(362), Sentinel062.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(362), this.ReadAlarmDate);
             }
         }
         public string FileReceivePath
@@ -122,7 +122,7 @@ namespace App
             set
             {
                 this.loginId = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(428), StaticHolder012.Wrap(this));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(428), this.LoginID);
             }
         }
         public string LoginPassword
@@ -134,7 +134,7 @@ namespace App
             set
             {
                 this.loginPassword = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(443), Installer.DecryptString(Sentinel006.Wrap(this)));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(443), Installer.DecryptString(this.LoginPassword));
             }
         }
         public AppSettings()

@@ -211,7 +211,7 @@ namespace App
                 mName = value;
                 // The conditional call runs after the field is stored and before the notification,
                 // so anything it updates is already in place when bindings re-read.
-                if (Sentinel053.Call(value, string.Empty)) PostNameSetter.Invoke(this, StringResources.ReadString(36287));
+                if (value == string.Empty) DisPlayName = StringResources.ReadString(36287);
                 this.RaisePropertyChanged(StringResources.ReadString(5301));
             }
         }
@@ -425,24 +425,21 @@ namespace App
         {
             try
             {
-                BoardPost post = this;
                 // The array length and every slot index come from embedded data and must agree. An
                 // index at or past the length throws, and the catch below turns that into a silent
                 // no-op. Slot positions set the order of the pieces in the built string.
-                string[] parts = StringArrayFactory.CreateStringArray(EmbeddedDataReader.ReadInt32(9044));
+                string[] parts = new string[EmbeddedDataReader.ReadInt32(9044)];
                 parts[EmbeddedDataReader.ReadInt32(9048)] = ApiClient.ServerHost;
                 parts[EmbeddedDataReader.ReadInt32(9052)] = ApiClient.ApiPath;
                 parts[EmbeddedDataReader.ReadInt32(9056)] = StringResources.ReadString(9595);
-                parts[EmbeddedDataReader.ReadInt32(9060)] = PostValueReaderA.Invoke(this);
+                parts[EmbeddedDataReader.ReadInt32(9060)] = BCODE;
                 parts[EmbeddedDataReader.ReadInt32(9064)] = StringResources.ReadString(36431);
-                parts[EmbeddedDataReader.ReadInt32(9068)] = SingletonHolder0822.Invoke(this);
+                parts[EmbeddedDataReader.ReadInt32(9068)] = b_idx;
                 parts[EmbeddedDataReader.ReadInt32(9072)] = StringResources.ReadString(36444);
-                parts[EmbeddedDataReader.ReadInt32(9076)] = PostValueReaderB.Invoke(this);
-                string url;
-                // The address is assigned inline so the same string reaches Sentinel027 and the
-                // launch call, with Sentinel027 running first.
-                Sentinel027.Invoke(post, url = StaticHolder048.Invoke(parts));
-                System.Diagnostics.Process process = SingletonHolder1432.Invoke(url);
+                parts[EmbeddedDataReader.ReadInt32(9076)] = pagelink;
+                // The address is kept in Link before it is started.
+                Link = string.Concat(parts);
+                System.Diagnostics.Process.Start(Link);
             }
             catch
             {

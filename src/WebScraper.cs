@@ -12,14 +12,14 @@ namespace App
 		{
 		}
 
-		public static List<string> Links = Sentinel049.Call();
+		public static List<string> Links = new List<string>();
 
 		public static int DefaultLimit = EmbeddedDataReader.ReadInt32(8712);
 
 		public static Newtonsoft.Json.Linq.JObject FetchJson(string url, string method)
 		{
-			string response = SendRequest(method, url, null, null, Marker046.Call(), StringMapHolder.Tags);
-			return JsonParser.Call(response);
+			string response = SendRequest(method, url, null, null, Encoding.Default, StringMapHolder.Tags);
+			return Newtonsoft.Json.Linq.JObject.Parse(response);
 		}
 
 		/// <summary>
@@ -51,33 +51,23 @@ namespace App
 
 		public static void CollectLinks()
 		{
-			Marker004.Invoke(Links);
-			using System.Net.WebClient client = Marker098.Call();
-			Marker121.Invoke(client, Marker043.Call());
-			string html = ClientDownloader.Invoke(client, StringResources.ReadString(33598));
-			HtmlAgilityPack.HtmlDocument document = SingletonHolder26.Call();
+			Links.Clear();
+			using System.Net.WebClient client = new System.Net.WebClient();
+			client.Encoding = Encoding.UTF8;
+			string html = client.DownloadString(StringResources.ReadString(33598));
+			HtmlAgilityPack.HtmlDocument document = new HtmlAgilityPack.HtmlDocument();
 			// Each load replaces the document with the HTML of one selected node, narrowing it in
 			// two steps before rows are selected.
-			SingletonHolder1032.Invoke(document, html);
-			SingletonHolder1032.Invoke(document, NodeHtmlReader.Invoke(SingleNodeSelector.Invoke(SingletonHolder38.Invoke(document), StringResources.ReadString(33655))));
-			SingletonHolder1032.Invoke(document, NodeHtmlReader.Invoke(SingleNodeSelector.Invoke(SingletonHolder38.Invoke(document), StringResources.ReadString(33714))));
-			System.Collections.Generic.IEnumerator<HtmlAgilityPack.HtmlNode> rows = SingletonHolder19.Invoke(NodeListSelector.Invoke(SingletonHolder38.Invoke(document), StringResources.ReadString(33729)));
-			try
+			document.LoadHtml(html);
+			document.LoadHtml(document.DocumentNode.SelectSingleNode(StringResources.ReadString(33655)).OuterHtml);
+			document.LoadHtml(document.DocumentNode.SelectSingleNode(StringResources.ReadString(33714)).OuterHtml);
+			foreach (HtmlAgilityPack.HtmlNode row in document.DocumentNode.SelectNodes(StringResources.ReadString(33729)))
 			{
-				while (SingletonHolder28.Invoke(rows))
-				{
-					HtmlAgilityPack.HtmlNode row = SingletonHolder1452.Invoke(rows);
-					HtmlAgilityPack.HtmlDocument rowDocument = SingletonHolder26.Call();
-					SingletonHolder1032.Invoke(rowDocument, NodeHtmlReader.Invoke(row));
-					// Each row adds one formatted entry to Links, built from two items of the same
-					// node list read at two different positions.
-					ListAppender.Invoke(Links, MessageFormatter.Call(SingletonHolder0872.Invoke(SingletonHolder95.Invoke(Sentinel111.Invoke(NodeListSelector.Invoke(SingletonHolder38.Invoke(rowDocument), StringResources.ReadString(33738)), EmbeddedDataReader.ReadInt32(7304)))), StringResources.ReadString(26841), SingletonHolder0872.Invoke(SingletonHolder95.Invoke(Sentinel111.Invoke(NodeListSelector.Invoke(SingletonHolder38.Invoke(rowDocument), StringResources.ReadString(33738)), EmbeddedDataReader.ReadInt32(7308))))));
-				}
-			}
-			finally
-			{
-				// The row enumerator is disposed even when reading a row throws.
-				if (rows != null) SingletonHolder092.Invoke(rows);
+				HtmlAgilityPack.HtmlDocument rowDocument = new HtmlAgilityPack.HtmlDocument();
+				rowDocument.LoadHtml(row.OuterHtml);
+				// Each row adds one formatted entry to Links, built from two items of the same
+				// node list read at two different positions.
+				Links.Add(string.Concat(rowDocument.DocumentNode.SelectNodes(StringResources.ReadString(33738))[EmbeddedDataReader.ReadInt32(7304)].InnerText.Trim(), StringResources.ReadString(26841), rowDocument.DocumentNode.SelectNodes(StringResources.ReadString(33738))[EmbeddedDataReader.ReadInt32(7308)].InnerText.Trim()));
 			}
 		}
 
@@ -90,21 +80,21 @@ namespace App
 
 		public static HttpWebRequest ConfigureRequest(HttpWebRequest request, string url)
 		{
-			if (SingletonHolder0482.Invoke(url, StringResources.ReadString(34275), (System.StringComparison)EmbeddedDataReader.ReadInt32(7732)))
+			if (url.StartsWith(StringResources.ReadString(34275), (System.StringComparison)EmbeddedDataReader.ReadInt32(7732)))
 			{
-				StaticHolder068.Call((System.Net.SecurityProtocolType)EmbeddedDataReader.ReadInt32(7736));
+				ServicePointManager.SecurityProtocol = (System.Net.SecurityProtocolType)EmbeddedDataReader.ReadInt32(7736);
 				// The protocol and validation callback are set before any request is created, so
 				// they are in place for the request built below.
-				CertificateCallbackSetter.Call(CertificateCallbackCast.ToCertificateCallback(SingletonHolder1003.Call(Marker137.Call(), new System.Net.Security.RemoteCertificateValidationCallback(ValidateServerCertificate))));
-				request = RequestTryCast.TryAsHttpRequest(Marker138.Call(url));
+				ServicePointManager.ServerCertificateValidationCallback += ValidateServerCertificate;
+				request = WebRequest.Create(url) as HttpWebRequest;
 			}
 			else
 			{
-				request = RequestTryCast.TryAsHttpRequest(Marker138.Call(url));
+				request = WebRequest.Create(url) as HttpWebRequest;
 			}
 			// Both branches are followed by this line, so the request returned is always the one
 			// created here.
-			request = RequestTryCast.TryAsHttpRequest(Marker138.Call(url));
+			request = WebRequest.Create(url) as HttpWebRequest;
 			return request;
 		}
 
@@ -112,10 +102,9 @@ namespace App
 		{
 			// Without a caller-supplied encoding, this uses the same encoding FetchJson passes to
 			// SendRequest.
-			if (encoding == TextEncodingHolder.Encoding) encoding = Marker046.Call();
+			if (encoding == TextEncodingHolder.Encoding) encoding = Encoding.Default;
 
-			System.Byte[] bytes = Sentinel002.Invoke(encoding, text);
-			return Marker071.Call(bytes);
+			return System.Convert.ToBase64String(encoding.GetBytes(text));
 		}
 
 		public static string DownloadString(string url, string headerValue, System.Net.CookieContainer cookies, System.Text.Encoding encoding)
@@ -125,23 +114,23 @@ namespace App
 			string result = "";
 			try
 			{
-				System.Net.HttpWebRequest request = HttpRequestCast.ToHttpRequest(Marker138.Call(url));
-				SingletonHolder0542.Invoke(request, StringResources.ReadString(32651));
-				RequestValueSetter.Invoke(request, headerValue);
-				RequestOptionSetter.Invoke(request, StringResources.ReadString(23596));
-				SingletonHolder80.Invoke(request, cookies);
-				SingletonHolder83.Invoke(request, StringResources.ReadString(34675));
+				System.Net.HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+				request.Accept = StringResources.ReadString(32651);
+				request.Referer = headerValue;
+				request.UserAgent = StringResources.ReadString(23596);
+				request.CookieContainer = cookies;
+				request.ContentType = StringResources.ReadString(34675);
 				// The response is closed when the try block ends, also for another status or a failed
 				// read; closing it closes its stream.
-				using System.Net.HttpWebResponse response = HttpResponseCast.ToHttpResponse(StaticHolder009.Invoke(request));
-				if ((int)StatusCodeReader.Invoke(response) == EmbeddedDataReader.ReadInt32(8096))
+				using System.Net.HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+				if ((int)response.StatusCode == EmbeddedDataReader.ReadInt32(8096))
 				{
-					System.IO.Stream stream = Marker037.Invoke(response);
-					System.IO.StreamReader reader = StreamReaderFactory.Call(stream, encoding);
-					result = ProcessOutputTrimmer.Invoke(reader);
-					ResponseCloser.Invoke(response);
-					SingletonHolder1152.Invoke(stream);
-					ReaderCloser.Invoke(reader);
+					System.IO.Stream stream = response.GetResponseStream();
+					System.IO.StreamReader reader = new System.IO.StreamReader(stream, encoding);
+					result = reader.ReadToEnd();
+					response.Close();
+					stream.Close();
+					reader.Close();
 				}
 			}
 			catch (System.UriFormatException)
@@ -162,17 +151,17 @@ namespace App
 		public static string GetLocalIpAddress()
 		{
 			string address = string.Empty;
-			System.Net.IPHostEntry hostEntry = SingletonHolder0382.Call(SingletonHolder020.Call());
-			System.Net.IPAddress[] addresses = StaticHolder069.Invoke(hostEntry);
+			System.Net.IPHostEntry hostEntry = Dns.GetHostEntry(Dns.GetHostName());
+			System.Net.IPAddress[] addresses = hostEntry.AddressList;
 			int index = EmbeddedDataReader.ReadInt32(8136);
 			// The first address whose family matches is returned; when none matches, the result is
 			// the empty string.
-			while (index < (int)IpAddressCounter.CountIpAddresses(addresses))
+			while (index < addresses.Length)
 			{
 				System.Net.IPAddress candidate = addresses[index];
-				if ((int)AddressFamilyReader.Invoke(candidate) == EmbeddedDataReader.ReadInt32(8140))
+				if ((int)candidate.AddressFamily == EmbeddedDataReader.ReadInt32(8140))
 				{
-					address = SingletonHolder0512.Invoke(candidate);
+					address = candidate.ToString();
 					break;
 				}
 				index += EmbeddedDataReader.ReadInt32(8144);
@@ -182,25 +171,25 @@ namespace App
 
 		public static string GetExternalIpAddress()
 		{
-			return SingletonHolder0872.Invoke(SingletonHolder0512.Invoke(ClientDownloader.Call(Marker098.Call(), StringResources.ReadString(34984))));
+			return new System.Net.WebClient().DownloadString(StringResources.ReadString(34984)).Trim();
 		}
 
 		public static bool TryDownloadFile(string url, string filePath)
 		{
 			try
 			{
-				System.Net.HttpWebRequest request = HttpRequestCast.ToHttpRequest(Marker138.Call(url));
-				StaticHolder080.Invoke(request, EmbeddedDataReader.ReadInt32(8548));
-				SingletonHolder0642.Invoke(request, EmbeddedDataReader.ReadInt32(8552));
-				Marker008.Invoke(request, SingletonHolder044.Call());
-				using System.Net.HttpWebResponse response = HttpResponseCast.ToHttpResponse(StaticHolder009.Invoke(request));
+				System.Net.HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+				request.Timeout = EmbeddedDataReader.ReadInt32(8548);
+				request.ReadWriteTimeout = EmbeddedDataReader.ReadInt32(8552);
+				request.Credentials = CredentialCache.DefaultCredentials;
+				using System.Net.HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 				// The file is written only when the content type check passes and the status is
 				// one of three accepted codes.
-				bool contentMatches = SingletonHolder0482.Invoke(ContentTypeReader.Invoke(response), StringResources.ReadString(25352), (System.StringComparison)EmbeddedDataReader.ReadInt32(8556));
+				bool contentMatches = response.ContentType.StartsWith(StringResources.ReadString(25352), (System.StringComparison)EmbeddedDataReader.ReadInt32(8556));
 				int statusMatches;
-				if ((int)StatusCodeReader.Invoke(response) != EmbeddedDataReader.ReadInt32(8560) && (int)StatusCodeReader.Invoke(response) != EmbeddedDataReader.ReadInt32(8564))
+				if ((int)response.StatusCode != EmbeddedDataReader.ReadInt32(8560) && (int)response.StatusCode != EmbeddedDataReader.ReadInt32(8564))
 				{
-					statusMatches = (int)StatusCodeReader.Invoke(response) == EmbeddedDataReader.ReadInt32(8568) ? 1 : 0;
+					statusMatches = (int)response.StatusCode == EmbeddedDataReader.ReadInt32(8568) ? 1 : 0;
 				}
 				else
 				{
@@ -210,33 +199,21 @@ namespace App
 				// anything is written.
 				if ((byte)(statusMatches & (contentMatches ? 1 : 0)) != 0)
 				{
-					System.IO.Stream input = Marker037.Invoke(response);
-					try
+					// The output file is closed before the input stream, and both close even if
+					// copying fails.
+					using (System.IO.Stream input = response.GetResponseStream())
+					using (System.IO.Stream output = System.IO.File.Create(filePath))
 					{
-						System.IO.Stream output = SingletonHolder85.Call(filePath);
-						try
+						byte[] buffer = new byte[EmbeddedDataReader.ReadInt32(8576)];
+						int bytesRead;
+						do
 						{
-							System.Byte[] buffer = ByteBufferFactory.NewArray(EmbeddedDataReader.ReadInt32(8576));
-							int bytesRead;
-							do
-							{
-								// A read returning zero marks the end of the stream; that
-								// zero-length write is harmless and ends the loop.
-								bytesRead = SingletonHolder23.Invoke(input, buffer, EmbeddedDataReader.ReadInt32(8580), (int)ByteArrayCounter.CountBytes(buffer));
-								StaticHolder098.Invoke(output, buffer, EmbeddedDataReader.ReadInt32(8584), bytesRead);
-							}
-							while ((uint)bytesRead > (uint)EmbeddedDataReader.ReadInt32(8588));
+							// A read returning zero marks the end of the stream; that zero-length
+							// write is harmless and ends the loop.
+							bytesRead = input.Read(buffer, EmbeddedDataReader.ReadInt32(8580), buffer.Length);
+							output.Write(buffer, EmbeddedDataReader.ReadInt32(8584), bytesRead);
 						}
-						finally
-						{
-							// The output file is closed before the input stream, and both close
-							// even if copying fails.
-							if (output != null) SingletonHolder092.Invoke(output);
-						}
-					}
-					finally
-					{
-						if (input != null) SingletonHolder092.Invoke(input);
+						while ((uint)bytesRead > (uint)EmbeddedDataReader.ReadInt32(8588));
 					}
 					return EmbeddedDataReader.ReadInt32(8592) != 0;
 				}
