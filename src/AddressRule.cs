@@ -29,8 +29,8 @@ public class AddressRule : ObservableObject
         // Uses the same default colour entries as CafeTaskSettings.
         addressColor = StringResources.ReadString(35944);
         addressStateBg = StringResources.ReadString(35959);
-        num = Strings.Value;
-        noticeBoardName = Strings.Value;
+        num = string.Empty;
+        noticeBoardName = string.Empty;
     }
 
     public bool IsChecked

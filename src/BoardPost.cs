@@ -405,10 +405,9 @@ namespace App
         {
             get
             {
-                // The object casts force a reference comparison. The command is built on first
-                // access and that same instance is returned afterwards, because a newly created
-                // RelayCommand can never be the holder's existing instance.
-                if ((object)gotoLinkCommand == (object)CommandHolder.Command)
+                // The command is built on first access and that same instance is returned
+                // afterwards.
+                if (gotoLinkCommand == null)
                 {
                     gotoLinkCommand = new RelayCommand(new Action<object>(this.GotoLink));
                 }

@@ -12,16 +12,16 @@ public class BoardTarget : ObservableObject
     /// Field initialisers run before any constructor body, so every field is set on creation.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string board = Strings.Value;
+    private string board = string.Empty;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string cafeId = Strings.Value;
+    private string cafeId = string.Empty;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string menuId = Strings.Value;
+    private string menuId = string.Empty;
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string cafeName = Strings.Value;
+    private string cafeName = string.Empty;
 
     public string Board
     {

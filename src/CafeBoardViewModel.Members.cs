@@ -34,7 +34,7 @@ namespace App
         private string topHeight, listHeight, logHeight, statusHeight, footerHeight;
         private string buttonHeight, inputHeight, optionHeight, settingHeight, detailHeight, memoHeight;
 
-        public string Name => Strings.Value;
+        public string Name => string.Empty;
 
         public string NextRunText { get { return nextRunText; } set { nextRunText = value; RaisePropertyChanged(nameof(NextRunText)); } }
 

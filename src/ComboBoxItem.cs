@@ -14,7 +14,7 @@ public class ComboBoxItem : ObservableObject
     /// Tag is untyped, so readers must cast it to whatever type was stored.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private object tag = ObjectHolder.Value;
+    private object tag = null;
 
     public string ComboBoxID
     {

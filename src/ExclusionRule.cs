@@ -19,8 +19,8 @@ public class ExclusionRule : ObservableObject
     public ExclusionRule()
     {
         isChecked = EmbeddedDataReader.ReadInt32(9012) != 0;
-        num = Strings.Value;
-        exclusionId = Strings.Value;
+        num = string.Empty;
+        exclusionId = string.Empty;
     }
 
     public bool IsChecked

@@ -19,8 +19,8 @@ public class NickNameRule : ObservableObject
     public NickNameRule()
     {
         isChecked = EmbeddedDataReader.ReadInt32(9004) != 0;
-        num = Strings.Value;
-        addNickName = Strings.Value;
+        num = string.Empty;
+        addNickName = string.Empty;
     }
 
     public bool IsChecked

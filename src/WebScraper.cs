@@ -18,7 +18,7 @@ namespace App
 
 		public static Newtonsoft.Json.Linq.JObject FetchJson(string url, string method)
 		{
-			string response = SendRequest(method, url, null, null, Encoding.Default, StringMapHolder.Tags);
+			string response = SendRequest(method, url, null, null, Encoding.Default, new Dictionary<string, string>());
 			return Newtonsoft.Json.Linq.JObject.Parse(response);
 		}
 
@@ -102,7 +102,7 @@ namespace App
 		{
 			// Without a caller-supplied encoding, this uses the same encoding FetchJson passes to
 			// SendRequest.
-			if (encoding == TextEncodingHolder.Encoding) encoding = Encoding.Default;
+			if (encoding == null) encoding = Encoding.Default;
 
 			return System.Convert.ToBase64String(encoding.GetBytes(text));
 		}
