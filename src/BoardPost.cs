@@ -409,7 +409,7 @@ namespace App
                 // afterwards.
                 if (gotoLinkCommand == null)
                 {
-                    gotoLinkCommand = new RelayCommand(new Action<object>(this.GotoLink));
+                    gotoLinkCommand = new RelayCommand(GotoLink);
                 }
                 return gotoLinkCommand;
             }

@@ -12,7 +12,7 @@ namespace App
         /// Stamped with DateTime.Now.Ticks at construction, the same scheme as KeyWordFilter.
         /// </summary>
         public string Tick { get; set; } = DateTime.Now.Ticks.ToString();
-        private bool _CommentCheckBox = (0 == 1);
+        private bool _CommentCheckBox = false;
         public bool CommentCheckBox { get { return _CommentCheckBox; } set { _CommentCheckBox = value; OnPropertyChanged("CommentCheckBox"); } }
         public string CommentText { get; set; } = string.Empty;
         public string Sticker { get; set; } = string.Empty;

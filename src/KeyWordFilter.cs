@@ -9,7 +9,7 @@ namespace App
         /// clock advances can get equal values.
         /// </summary>
         public string Tick { get; set; } = DateTime.Now.Ticks.ToString();
-        private bool _KeyWordCheckBox = (0 == 1);
+        private bool _KeyWordCheckBox = false;
         public bool KeyWordCheckBox { get { return _KeyWordCheckBox; } set { _KeyWordCheckBox = value; OnPropertyChanged("KeyWordCheckBox"); } }
         public int Idx { get; set; } = 0;
         public string KeyWord { get; set; } = string.Empty;

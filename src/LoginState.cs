@@ -11,9 +11,9 @@ namespace App
     public class LoginState : ObservableObject
     {
         /// <summary>
-        /// (0 == 1) is false, so an account starts unchecked.
+        /// An account starts unchecked.
         /// </summary>
-        private bool _IDCheckBox = (0 == 1);
+        private bool _IDCheckBox = false;
         public bool IDCheckBox { get { return _IDCheckBox; } set { _IDCheckBox = value; OnPropertyChanged("IDCheckBox"); } }
         private string _IDImage = "";
         public string IDImage { get { return _IDImage; } set { _IDImage = value; OnPropertyChanged("IDImage"); } }

@@ -90,7 +90,7 @@ namespace App
                 // The command is built once and cached, so every binding gets the same instance.
                 if (closeStickyPanelCommand == null)
                 {
-                    closeStickyPanelCommand = new RelayCommand(new Action<object>(OnCloseStickyPanel));
+                    closeStickyPanelCommand = new RelayCommand(OnCloseStickyPanel);
                 }
 
                 return closeStickyPanelCommand;
@@ -103,7 +103,7 @@ namespace App
             {
                 if (imgUploadCommand == null)
                 {
-                    imgUploadCommand = new RelayCommand(new Action<object>(OnImgUpload));
+                    imgUploadCommand = new RelayCommand(OnImgUpload);
                 }
 
                 return imgUploadCommand;
@@ -116,7 +116,7 @@ namespace App
             {
                 if (writeCompletionCommand == null)
                 {
-                    writeCompletionCommand = new RelayCommand(new Action<object>(OnWriteCompletion));
+                    writeCompletionCommand = new RelayCommand(OnWriteCompletion);
                 }
 
                 return writeCompletionCommand;
@@ -129,7 +129,7 @@ namespace App
             {
                 if (writeCancelCommand == null)
                 {
-                    writeCancelCommand = new RelayCommand(new Action<object>(OnWriteCancel));
+                    writeCancelCommand = new RelayCommand(OnWriteCancel);
                 }
 
                 return writeCancelCommand;
@@ -142,7 +142,7 @@ namespace App
             {
                 if (stickyLoadCommand == null)
                 {
-                    stickyLoadCommand = new RelayCommand(new Action<object>(OnStickyLoad));
+                    stickyLoadCommand = new RelayCommand(OnStickyLoad);
                 }
 
                 return stickyLoadCommand;
@@ -155,7 +155,7 @@ namespace App
             {
                 if (mainStickyLoadCommand == null)
                 {
-                    mainStickyLoadCommand = new RelayCommand(new Action<object>(OnMainStickyLoad));
+                    mainStickyLoadCommand = new RelayCommand(OnMainStickyLoad);
                 }
 
                 return mainStickyLoadCommand;
@@ -183,7 +183,7 @@ namespace App
             {
                 if (loadStickyCommand == null)
                 {
-                    loadStickyCommand = new RelayCommand(new Action<object>(OnLoadSticky));
+                    loadStickyCommand = new RelayCommand(OnLoadSticky);
                 }
 
                 return loadStickyCommand;
