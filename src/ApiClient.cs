@@ -35,7 +35,7 @@ namespace App
         /// Asks for a code to be sent to the phone; the key of that request (the code itself stays
         /// on the server), or the empty string when refused.
         /// </summary>
-        public static string FetchValue(string phone)
+        public static string SendAuthCode(string phone)
         {
             OperationResult result = Call("/sendAuth", "phone", phone);
             return result.Abort ? string.Empty : (string)(JToken)result.resultData;
@@ -44,12 +44,12 @@ namespace App
         /// <summary>
         /// Has the server check the typed code against the one it sent to the phone for the key.
         /// </summary>
-        public static bool ConfirmValue(string key, string phone, string code) => !Call("/checkAuth", "key", key, "phone", phone, "code", code).Abort;
+        public static bool CheckAuthCode(string key, string phone, string code) => !Call("/checkAuth", "key", key, "phone", phone, "code", code).Abort;
 
         /// <summary>
         /// Signs up with the key of a confirmed code, the server's proof that the phone was verified.
         /// </summary>
-        public static bool SubmitRecord(string id, string password, string passwordConfirm, string name, string phone, string email, string authKey)
+        public static bool SignUp(string id, string password, string passwordConfirm, string name, string phone, string email, string authKey)
         {
             return !Call("/signUp", "id", id, "pw", password, "pwConfirm", passwordConfirm, "name", name, "phone", phone, "email", email, "authKey", authKey).Abort;
         }

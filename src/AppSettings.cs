@@ -134,7 +134,7 @@ namespace App
             set
             {
                 this.loginPassword = value;
-                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(443), Installer.DecryptString(this.LoginPassword));
+                ShellRegistration.WriteUserSetting(Installer.registryRoot, StringResources.ReadString(443), Installer.EncryptString(this.LoginPassword));
             }
         }
         public AppSettings()

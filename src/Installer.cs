@@ -9,16 +9,16 @@ namespace App
     /// </summary>
     public static class Installer
     {
-        public static Thread scanThread;
+        public static Thread loginThread;
 
-        public static bool dialogShown;
+        public static bool answeredYes;
 
         public static string registryRoot = @"Software\App";
 
         /// <summary>
         /// The registry value name of the auto-login flag.
         /// </summary>
-        public static string uninstallKey = "AutoLogin";
+        public static string autoLoginValueName = "AutoLogin";
 
         public static void Write(string title, string message, object owner, MessageIcon icon)
         {
@@ -26,17 +26,17 @@ namespace App
         }
 
         /// <summary>
-        /// Asks yes or no; dialogShown holds whether the answer was yes.
+        /// Asks yes or no; answeredYes holds whether the answer was yes.
         /// </summary>
-        public static void Initialize(string title, string message, object owner, MessageIcon icon)
+        public static void AskYesNo(string title, string message, object owner, MessageIcon icon)
         {
-            dialogShown = MessageBox.Show(owner as IWin32Window, message, title, MessageBoxButtons.YesNo, ToBoxIcon(icon)) == DialogResult.Yes;
+            answeredYes = MessageBox.Show(owner as IWin32Window, message, title, MessageBoxButtons.YesNo, ToBoxIcon(icon)) == DialogResult.Yes;
         }
 
         /// <summary>
         /// A symmetric transform: applying it twice gives the text back.
         /// </summary>
-        public static string DecryptString(string text)
+        public static string EncryptString(string text)
         {
             return new string(text.Select(c => (char)(c ^ 0x1F)).ToArray());
         }

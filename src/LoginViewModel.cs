@@ -141,7 +141,7 @@ namespace App
             mainWindow = window;
             // This goes through the property setter, so the value just read is written straight
             // back to the settings store and a change notification is raised.
-            IsAutoLogin = SettingsStore.ReadBool(Installer.uninstallKey);
+            IsAutoLogin = SettingsStore.ReadBool(Installer.autoLoginValueName);
         }
 
         public Thread WorkerThread;
@@ -167,10 +167,10 @@ namespace App
                 // SetApartmentState must run before Start, because it throws ThreadStateException
                 // once the thread is running. Each login replaces the thread reference held on
                 // Installer.
-                Installer.scanThread = new Thread(RunLogin);
-                Installer.scanThread.SetApartmentState((ApartmentState)EmbeddedDataReader.ReadInt32(4968));
-                Installer.scanThread.IsBackground = EmbeddedDataReader.ReadInt32(4972) != 0;
-                Installer.scanThread.Start();
+                Installer.loginThread = new Thread(RunLogin);
+                Installer.loginThread.SetApartmentState((ApartmentState)EmbeddedDataReader.ReadInt32(4968));
+                Installer.loginThread.IsBackground = EmbeddedDataReader.ReadInt32(4972) != 0;
+                Installer.loginThread.Start();
             }
             catch
             {
@@ -195,7 +195,7 @@ namespace App
                 isAutoLogin = value;
                 // The store is written on every assignment, including the constructor's, so no
                 // separate save step exists.
-                SettingsStore.WriteBool(Installer.uninstallKey, isAutoLogin);
+                SettingsStore.WriteBool(Installer.autoLoginValueName, isAutoLogin);
                 RaisePropertyChanged("IsAutoLogin");
             }
         }

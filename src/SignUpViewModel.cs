@@ -229,7 +229,7 @@ namespace App
 				return;
 			}
 
-			bool result = ApiClient.SubmitRecord(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail, _CreationKey);
+			bool result = ApiClient.SignUp(userId, userPwd, userPwdConfirm, userName, userPhoneNum, userEmail, _CreationKey);
 			if(result)
 			{
 				View.LoginModel.SetUserName(userName);
@@ -244,9 +244,9 @@ namespace App
 		/// </summary>
 		public void Cancel()
 		{
-			Installer.Initialize("", StringResources.ReadString(8355), null, MessageIcon.Ok);
+			Installer.AskYesNo("", StringResources.ReadString(8355), null, MessageIcon.Ok);
 
-			if(Installer.dialogShown)
+			if(Installer.answeredYes)
 			{
 				// 창 닫기
 				View.Visibility = Visibility.Collapsed;
@@ -327,10 +327,10 @@ namespace App
 				return;
 			}
 
-			string retMsg = ApiClient.FetchValue(userPhoneNum);
-			if(string.IsNullOrEmpty(retMsg) == false)
+			string creationKey = ApiClient.SendAuthCode(userPhoneNum);
+			if(string.IsNullOrEmpty(creationKey) == false)
 			{
-				_CreationKey = retMsg;
+				_CreationKey = creationKey;
 			}
 		}
 
@@ -347,7 +347,7 @@ namespace App
 			{
 				Installer.Write("", StringResources.ReadString(7650), null, MessageIcon.Ok);
 			}
-			else if(ApiClient.ConfirmValue(_CreationKey, userPhoneNum, userPhoneNumConfirm))
+			else if(ApiClient.CheckAuthCode(_CreationKey, userPhoneNum, userPhoneNumConfirm))
 			{
 				Installer.Write("", StringResources.ReadString(7677), null, MessageIcon.Ok);
 				_phoneAuthCheck = true;

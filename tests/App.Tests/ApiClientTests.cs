@@ -34,7 +34,7 @@ namespace App.Tests
             Console.SetOut(printed);
             try
             {
-                key = ApiClient.FetchValue(phone);
+                key = ApiClient.SendAuthCode(phone);
             }
             finally
             {
@@ -48,8 +48,8 @@ namespace App.Tests
         public void SignedUpAccountLogsInAndAnotherPasswordIsRefused()
         {
             string code = SendCode("01012345678", out string key);
-            Assert.True(ApiClient.ConfirmValue(key, "01012345678", code));
-            Assert.True(ApiClient.SubmitRecord("member01", "secret", "secret", "홍길동", "01012345678", "member01@example.com", key));
+            Assert.True(ApiClient.CheckAuthCode(key, "01012345678", code));
+            Assert.True(ApiClient.SignUp("member01", "secret", "secret", "홍길동", "01012345678", "member01@example.com", key));
 
             Assert.False(ApiClient.Login("member01", "secret").Abort);
             OperationResult refused = ApiClient.Login("member01", "other");
@@ -64,12 +64,12 @@ namespace App.Tests
             string mistyped = code == "123456" ? "654321" : "123456";
 
             Assert.NotEqual(code, key);
-            Assert.False(ApiClient.SubmitRecord("member02", "secret", "secret", "김철수", "01055556666", "member02@example.com", key));
-            Assert.False(ApiClient.ConfirmValue(key, "01055556666", mistyped));
-            Assert.False(ApiClient.ConfirmValue(key, "01077778888", code));
-            Assert.True(ApiClient.ConfirmValue(key, "01055556666", code));
-            Assert.False(ApiClient.SubmitRecord("member02", "secret", "secret", "김철수", "01077778888", "member02@example.com", key));
-            Assert.True(ApiClient.SubmitRecord("member02", "secret", "secret", "김철수", "01055556666", "member02@example.com", key));
+            Assert.False(ApiClient.SignUp("member02", "secret", "secret", "김철수", "01055556666", "member02@example.com", key));
+            Assert.False(ApiClient.CheckAuthCode(key, "01055556666", mistyped));
+            Assert.False(ApiClient.CheckAuthCode(key, "01077778888", code));
+            Assert.True(ApiClient.CheckAuthCode(key, "01055556666", code));
+            Assert.False(ApiClient.SignUp("member02", "secret", "secret", "김철수", "01077778888", "member02@example.com", key));
+            Assert.True(ApiClient.SignUp("member02", "secret", "secret", "김철수", "01055556666", "member02@example.com", key));
         }
 
         [Fact]
