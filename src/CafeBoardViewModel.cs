@@ -6,23 +6,23 @@ namespace App
     {
         public void Do_work()
         {
-            int Aa = 1;
+            int pass = 1;
             // This loop has no exit, so a call to Do_work never returns and blocks whichever
             // thread runs it.
             while (true)
             {
-                // Every fifth pass (Aa = 5, 10, 15…) shows the fixed five-minute text; other
+                // Every fifth pass (pass = 5, 10, 15…) shows the fixed five-minute text; other
                 // passes show the counter itself, e.g. "다음실행시간 3".
-                if (Aa % 5 == 0)
+                if (pass % 5 == 0)
                 {
                     NextRunText = "다음실행시간 5분";
                 }
                 else
                 {
-                    NextRunText = "다음실행시간 " + Aa.ToString();
+                    NextRunText = "다음실행시간 " + pass.ToString();
                 }
                 RunInAppThread(10);
-                Aa += 1;
+                pass += 1;
             }
         }
 

@@ -31,7 +31,7 @@ namespace App
         private string photoState;
         private string loadImg;
 
-        public StickyPanelViewModel(CafeBoardViewModel obj)
+        public StickyPanelViewModel(CafeBoardViewModel owner)
         {
             imagePath = "";
             uploadedImagePath = "";
@@ -49,7 +49,7 @@ namespace App
             loadImg = string.Empty;
             this.ButtonCollection = new ObservableCollection<StickyTabSettings>();
             this.ButtonCollection2 = new ObservableCollection<StickerImage>();
-            owner = obj;
+            this.owner = owner;
         }
 
         public string Name
@@ -206,9 +206,9 @@ namespace App
             // The separator is appended once here and again after each id below. With base B,
             // separator S, id 7 and file name N, the item URL becomes "B S 7 S N", with no spaces.
             string baseUrl = string.Concat(jobject[StringResources.ReadString(9559)][StringResources.ReadString(9582)].ToString().Trim(), StringResources.ReadString(9595));
-            string text = jobject[StringResources.ReadString(9559)][StringResources.ReadString(9598)].ToString().Trim();
-            string text2 = jobject[StringResources.ReadString(9559)][StringResources.ReadString(9617)].ToString().Trim();
-            string text3 = jobject[StringResources.ReadString(9559)][StringResources.ReadString(9638)].ToString().Trim();
+            string tabOnName = jobject[StringResources.ReadString(9559)][StringResources.ReadString(9598)].ToString().Trim();
+            string tabOffName = jobject[StringResources.ReadString(9559)][StringResources.ReadString(9617)].ToString().Trim();
+            string previewName = jobject[StringResources.ReadString(9559)][StringResources.ReadString(9638)].ToString().Trim();
             // Each child must carry the id key. A missing key gives a null token, and ToString on
             // it throws NullReferenceException, stopping the loop with only the earlier tabs
             // added.
@@ -217,10 +217,10 @@ namespace App
                 StickyTabSettings stickyTabSettings = new StickyTabSettings();
                 stickyTabSettings.packCode = jtoken[StringResources.ReadString(9176)].ToString();
                 stickyTabSettings.domain = baseUrl;
-                stickyTabSettings.tabOnName = text;
-                stickyTabSettings.tabOffName = text2;
-                stickyTabSettings.BackGround = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), text2);
-                stickyTabSettings.OverBackGround = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), text);
+                stickyTabSettings.tabOnName = tabOnName;
+                stickyTabSettings.tabOffName = tabOffName;
+                stickyTabSettings.BackGround = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), tabOffName);
+                stickyTabSettings.OverBackGround = string.Concat(baseUrl, jtoken[StringResources.ReadString(9176)].ToString(), StringResources.ReadString(9595), tabOnName);
                 // Every tab gets the same ButtonCollection2 instance. A change to it shows up in
                 // all tabs at once.
                 stickyTabSettings.StickerCommentInfoList = this.ButtonCollection2;

@@ -107,7 +107,7 @@ namespace App
 			return System.Convert.ToBase64String(encoding.GetBytes(text));
 		}
 
-		public static string DownloadString(string url, string headerValue, System.Net.CookieContainer cookies, System.Text.Encoding encoding)
+		public static string DownloadString(string url, string referer, System.Net.CookieContainer cookies, System.Text.Encoding encoding)
 		{
 			// The empty string is returned for URI, unsupported-scheme and web errors, and for any
 			// status other than the expected one; other exceptions propagate.
@@ -116,7 +116,7 @@ namespace App
 			{
 				System.Net.HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
 				request.Accept = StringResources.ReadString(32651);
-				request.Referer = headerValue;
+				request.Referer = referer;
 				request.UserAgent = StringResources.ReadString(23596);
 				request.CookieContainer = cookies;
 				request.ContentType = StringResources.ReadString(34675);
