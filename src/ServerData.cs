@@ -40,7 +40,7 @@ namespace App
             this.isLogout = (EmbeddedDataReader.ReadInt32(9028) != 0);
             this.isExcept = (EmbeddedDataReader.ReadInt32(9032) != 0);
             this.abort = (EmbeddedDataReader.ReadInt32(9036) != 0);
-            this.result = ((EmbeddedDataReader.ReadInt32(9040) != 0));
+            this.result = (EmbeddedDataReader.ReadInt32(9040) != 0);
         }
     }
 

@@ -104,7 +104,7 @@ namespace App
 			// SendRequest.
 			if (encoding == null) encoding = Encoding.Default;
 
-			return System.Convert.ToBase64String(encoding.GetBytes(text));
+			return Convert.ToBase64String(encoding.GetBytes(text));
 		}
 
 		public static string DownloadString(string url, string referer, System.Net.CookieContainer cookies, System.Text.Encoding encoding)
