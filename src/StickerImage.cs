@@ -36,16 +36,6 @@ namespace App
         }
 
         /// <summary>
-        /// Subscribers, also those reached through INotifyPropertyChanged, are handed to the base
-        /// class's event, which the setters raise.
-        /// </summary>
-        public new event PropertyChangedEventHandler PropertyChanged
-        {
-            add { base.PropertyChanged += value; }
-            remove { base.PropertyChanged -= value; }
-        }
-
-        /// <summary>
         /// There is no change notification here. Set the command before the sticker is bound, or
         /// the view keeps the earlier one.
         /// </summary>

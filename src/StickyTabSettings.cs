@@ -32,16 +32,6 @@ namespace App
         }
 
         /// <summary>
-        /// Subscribers, also those reached through INotifyPropertyChanged, are handed to the base
-        /// class's event, which the setters raise.
-        /// </summary>
-        public new event PropertyChangedEventHandler PropertyChanged
-        {
-            add { base.PropertyChanged += value; }
-            remove { base.PropertyChanged -= value; }
-        }
-
-        /// <summary>
         /// This is a plain setter with no change notification. Assign the command before the tab is
         /// bound, or the view keeps the earlier value.
         /// </summary>
