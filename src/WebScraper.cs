@@ -67,7 +67,8 @@ namespace App
 				rowDocument.LoadHtml(row.OuterHtml);
 				// Each row adds one formatted entry to Links, built from two items of the same
 				// node list read at two different positions.
-				Links.Add(string.Concat(rowDocument.DocumentNode.SelectNodes(StringResources.ReadString(33738))[EmbeddedDataReader.ReadInt32(7304)].InnerText.Trim(), StringResources.ReadString(26841), rowDocument.DocumentNode.SelectNodes(StringResources.ReadString(33738))[EmbeddedDataReader.ReadInt32(7308)].InnerText.Trim()));
+				HtmlAgilityPack.HtmlNodeCollection cells = rowDocument.DocumentNode.SelectNodes(StringResources.ReadString(33738));
+				Links.Add(string.Concat(cells[EmbeddedDataReader.ReadInt32(7304)].InnerText.Trim(), StringResources.ReadString(26841), cells[EmbeddedDataReader.ReadInt32(7308)].InnerText.Trim()));
 			}
 		}
 
